@@ -1,0 +1,15 @@
+using System;
+using System.IO;
+
+namespace FT
+{
+    public class LogWriter
+    {
+        public static void WriteLog(string strPage, string strMethod, string strMessage, string strCategory)
+        {
+            string strFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data");
+            Directory.CreateDirectory(strFolder);
+            File.AppendAllText(Path.Combine(strFolder, strCategory + ".log"), DateTime.Now + " " + strPage + " " + strMethod + " " + strMessage + Environment.NewLine);
+        }
+    }
+}

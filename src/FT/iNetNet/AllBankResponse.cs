@@ -1,0 +1,6 @@
+namespace FT.iNetNet
+{
+    public class AllBankResponse
+    {
+    }
+}
