@@ -8,9 +8,6 @@ public partial class Result : FT.BasePageUI, System.Web.SessionState.IRequiresSe
 {
     protected System.Web.UI.HtmlControls.HtmlGenericControl divTransactionStatus;
 
-    protected System.Web.Profile.DefaultProfile Profile { get => (System.Web.Profile.DefaultProfile)Context.Profile; }
-    protected global::ASP.global_asax ApplicationInstance { get => (global::ASP.global_asax)Context.ApplicationInstance; }
-
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)

@@ -1,1 +1,0 @@
-<%@ Application Inherits="ASP.global_asax" ClassName="Global" %>
